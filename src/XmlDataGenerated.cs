@@ -69,4 +69,49 @@ public class ActionMapsActionmapAction {
         }
     }
 }
+
+/// <summary>
+/// Serializer shape for the file's root. Repeated "actionmap" child elements fill the array; the
+/// root's other elements and attributes are skipped.
+/// </summary>
+[System.SerializableAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+[System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
+public class ActionMaps {
+    
+    private ActionMapsActionmap[] actionmapField;
+    
+    [System.Xml.Serialization.XmlElementAttribute("actionmap")]
+    public ActionMapsActionmap[] actionmap {
+        get {
+            return this.actionmapField;
+        }
+        set {
+            this.actionmapField = value;
+        }
+    }
+}
+
+/// <summary>
+/// One input bound to an action. The input attribute is the device prefix and control, e.g.
+/// "js1_y", matched against MapRecord.Binding.
+/// </summary>
+[System.SerializableAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+public class ActionMapsActionmapActionRebind {
+    
+    private string inputField;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string input {
+        get {
+            return this.inputField;
+        }
+        set {
+            this.inputField = value;
+        }
+    }
+}
 }
