@@ -108,10 +108,11 @@ namespace HotusVisualize
                 deserializer.UnknownNode += new XmlNodeEventHandler(serializer_UnknownNode);
                 deserializer.UnknownAttribute += new XmlAttributeEventHandler(serializer_UnknownAttribute);
 
-                FileStream fs = new FileStream(_sFriendlyNameFile, FileMode.Open);
-
-                List<FriendNameStorage> fnames = (List<FriendNameStorage>)deserializer.Deserialize(fs);
-                fs.Close();
+                List<FriendNameStorage> fnames;
+                using (FileStream fs = new FileStream(_sFriendlyNameFile, FileMode.Open))
+                {
+                    fnames = (List<FriendNameStorage>)deserializer.Deserialize(fs);
+                }
                 // Merged into the current dictionary, so entries loaded from the file win, but ids
                 // added since by GetName stay.
                 FullNames = fnames;

@@ -31,6 +31,12 @@ namespace HotusVisualize.Tests
 
             Assert.Equal("Nose", names.GetName("v_pitch"));
             Assert.Equal("Roll", names.GetName("v_roll"));
+
+            // a badly edited file fails to load, and the file can still be saved over
+            File.WriteAllText(LabelsFile, "<ArrayOfFriendNameStorage><FriendNameStorage>");
+            Assert.Throws<InvalidOperationException>(() => names.OpenFile());
+            names.SaveFile();
+            Assert.Contains("<Value>Nose</Value>", File.ReadAllText(LabelsFile));
         }
     }
 }
