@@ -208,9 +208,9 @@ namespace HotusVisualize
 
                 using (StringReader sr = new StringReader(File.ReadAllText(sfile)))
                 {
-                    var settings2 = (ActionMaps)xmlSerial.Deserialize(sr);
+                    var actionMaps = (ActionMaps)xmlSerial.Deserialize(sr);
 
-                    foreach(var actionmap in settings2.actionmap)
+                    foreach(var actionmap in actionMaps.actionmap)
                     {
                         Console.WriteLine(actionmap.name);
                         foreach (var action in actionmap.action)
